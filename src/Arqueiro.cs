@@ -1,0 +1,56 @@
+using UnityEngine;
+
+/// <summary>
+/// Twenty-five presses within seven seconds trigger the win; victory waits eight seconds for the
+/// animation.
+/// </summary>
+public class Arqueiro : MonoBehaviour {
+
+    /// <summary>
+    /// Static and never reset here, so a replay after a failure keeps earlier presses.
+    /// </summary>
+    private static int contador = 0;
+    Animator meuAnimator;
+    public GameObject animacao;
+    private bool perdeu;
+
+    void Start()
+    {
+        meuAnimator = animacao.GetComponent<Animator>();
+        if(!perdeu)
+        {
+        Invoke("perdeufeio", 7f);
+        }
+    }
+
+    public void confereOrdem(int vai)
+    { 
+        contador++;
+        Debug.Log(contador);
+        Debug.Log(perdeu);
+        if(contador==25)
+        {
+            meuAnimator.SetTrigger("goFlash");
+            Invoke("vitoria", 8f);
+            perdeu = true;
+            Debug.Log(perdeu);
+        }
+
+    }
+
+    void vitoria()
+    {
+        GameQuizManager.instance.GoSuccess();
+    }
+
+    void perdeufeio()
+    {
+        // Losing needs fewer than 25 presses when the seven seconds run out.
+        if(contador<25)
+        {
+            GameQuizManager.instance.GoFail();
+        }
+    }
+
+
+}

@@ -1,0 +1,21 @@
+using UnityEngine;
+
+/// <summary>
+/// Hides a button for tempoParaVoltarBt seconds, then shows it again, to block repeat presses.
+/// </summary>
+public class ClickPlay: MonoBehaviour
+{
+    public float tempoParaVoltarBt;
+    public GameObject meuBotao;
+
+    public void Press()
+    {
+       meuBotao.SetActive(false);
+       Invoke("desabilitaBotao", tempoParaVoltarBt);
+    }
+
+    private void desabilitaBotao()
+    {
+        meuBotao.SetActive(true);
+    }
+}

@@ -1,0 +1,19 @@
+using UnityEngine;
+
+/// <summary>
+/// Touching a "naves" tag fails; an object named "esfera" succeeds.
+/// </summary>
+public class Naveesfera : MonoBehaviour {
+
+    void OnTriggerEnter2D(Collider2D col)
+    {
+        if (col.GetComponent<PolygonCollider2D>().tag == "naves")
+        {
+            GameQuizManager.instance.GoFail();
+        }
+        else if (col.GetComponent<PolygonCollider2D>().name == "esfera")
+        {
+            GameQuizManager.instance.GoSuccess();
+        }
+    }
+}

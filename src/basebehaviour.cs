@@ -1,0 +1,18 @@
+using UnityEngine;
+
+/// <summary>
+/// Button hooks that call into the GameQuizManager singleton.
+/// </summary>
+public class basebehaviour : MonoBehaviour {
+
+    public void GoFail()
+    {
+        GameQuizManager.instance.GoFail();
+    }
+
+    public void GoSuccess()
+    {
+        GameQuizManager.instance.GoSuccess();
+    }
+
+}
