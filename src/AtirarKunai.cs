@@ -31,9 +31,6 @@ public class AtirarKunai : MonoBehaviour
     {
         if (atirando)
         {
-            // Started every frame while the kunai flies, so several end timers run and GoSuccess
-            // or GoFail can be called more than once.
-            StartCoroutine("finalizar");
             t = t + Time.deltaTime * kunaiSpeed;
             if(acertou)
             {
@@ -87,6 +84,7 @@ public class AtirarKunai : MonoBehaviour
         go = Instantiate(kunai, new Vector3(-1.5f, -4, 0), new Quaternion(0, 0, 180, 0)) as GameObject;
         go.transform.parent = this.gameObject.transform;
         atirando = true;
+        StartCoroutine("finalizar");
     }
 
     IEnumerator finalizar()
