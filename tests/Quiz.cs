@@ -35,6 +35,29 @@ static class Quiz
         return GameQuizManager.instance.questionBoard.transform.GetChild(0).gameObject;
     }
 
+    // Ends the frame, then tells whether the challenge failed (the Fail scene loaded), won (the next one shows) or neither.
+    public static string Outcome()
+    {
+        Engine.Frame(0);
+        return fails > 0 ? "fail" : next.activeSelf ? "win" : "none";
+    }
+
+    // Lets the time pass and tells the outcome, having seen none a tenth of a second before.
+    public static string After(float seconds)
+    {
+        Engine.Frame(seconds - 0.1f);
+        Assert.Equal("none", Outcome());
+        Engine.Frame(0.1f);
+        return Outcome();
+    }
+
+    // The host's part of a 2D trigger: target is touched by a new object with that name, tag and collider.
+    public static string Touch<T>(GameObject target, string name, string tag = "Untagged") where T : Collider2D, new()
+    {
+        target.SendMessage("OnTriggerEnter2D", new GameObject(name) { tag = tag }.AddComponent<T>());
+        return Outcome();
+    }
+
     public static GameObject Child(GameObject parent, string name)
     {
         GameObject child = new GameObject(name);

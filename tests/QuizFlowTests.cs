@@ -50,6 +50,7 @@ public class QuizFlowTests
 
         Assert.Equal("Quiz", Engine.activeScene);
         Assert.True(challenge.activeSelf);
+        Assert.False(Quiz.next.transform.parent.GetChild(0).gameObject.activeSelf);
         challenge.GetComponent<basebehaviour>().GoSuccess();
         Assert.True(next.activeSelf);
     }

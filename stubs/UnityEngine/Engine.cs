@@ -46,7 +46,7 @@ namespace UnityEngine
             {
                 if (Runs(behaviour)) Call(behaviour, "Update");
             }
-            List<Wait> due = waits.FindAll(w => w.due <= time + 1e-6);
+            List<Wait> due = waits.FindAll(w => w.due <= time + 1e-4);
             due.Sort((a, b) => a.due.CompareTo(b.due));
             foreach (Wait wait in due)
             {

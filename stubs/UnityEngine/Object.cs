@@ -17,10 +17,6 @@ namespace UnityEngine
 
         public static bool operator !=(Object a, Object b) { return !(a == b); }
 
-        public override bool Equals(object other) { return base.Equals(other); }
-
-        public override int GetHashCode() { return base.GetHashCode(); }
-
         public static GameObject Instantiate(GameObject original, Vector3 position, Quaternion rotation)
         {
             GameObject copy = new GameObject(original.name + "(Clone)") { tag = original.tag };
