@@ -7,7 +7,7 @@ using UnityEngine;
 public class Arqueiro : MonoBehaviour {
 
     /// <summary>
-    /// Static and never reset here, so a replay after a failure keeps earlier presses.
+    /// Static; reset when a round starts and on a failure, so a replay starts over.
     /// </summary>
     private static int contador = 0;
     Animator meuAnimator;
@@ -17,6 +17,7 @@ public class Arqueiro : MonoBehaviour {
     void Start()
     {
         meuAnimator = animacao.GetComponent<Animator>();
+        contador = 0;
         if(!perdeu)
         {
         Invoke("perdeufeio", 7f);
@@ -48,6 +49,7 @@ public class Arqueiro : MonoBehaviour {
         // Losing needs fewer than 25 presses when the seven seconds run out.
         if(contador<25)
         {
+            contador = 0;
             GameQuizManager.instance.GoFail();
         }
     }

@@ -32,8 +32,9 @@ public class GameQuizManager : MonoBehaviour
         }
         else if (instance != this)
         {
-            // A duplicate destroys its own object, but the lines below still run for it.
+            // A duplicate destroys its own object and makes nothing persistent.
             Destroy(this.gameObject);
+            return;
         }
         DontDestroyOnLoad(this.gameObject);
 

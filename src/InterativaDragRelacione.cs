@@ -8,7 +8,7 @@ public class InterativaDragRelacione : MonoBehaviour {
     public GameObject greencheck;
     public string itselfname;
     /// <summary>
-    /// Static and shared by all targets; it is never reset here.
+    /// Static and shared by all targets; it is reset on the win.
     /// </summary>
     private static int contadorDeAcertos;
     /// <summary>
@@ -29,6 +29,7 @@ public class InterativaDragRelacione : MonoBehaviour {
             if (contadorDeAcertos == 5)
             {
                 GameQuizManager.instance.GoSuccess();
+                contadorDeAcertos = 0;
             }
         }
         else

@@ -1,7 +1,7 @@
 using UnityEngine;
 
 /// <summary>
-/// Seven spheres hidden in total win; the static count is never reset.
+/// Seven spheres hidden in total win; the static count is reset on the win.
 /// </summary>
 public class InterativaEsferas : MonoBehaviour {
 
@@ -16,6 +16,7 @@ public class InterativaEsferas : MonoBehaviour {
         if (contador==7)
         {
             GameQuizManager.instance.GoSuccess();
+            contador = 0;
         }
     }
 }

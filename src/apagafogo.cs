@@ -15,8 +15,7 @@ public class apagafogo : MonoBehaviour
     {
         meuAnimator = animacao.GetComponent<Animator>();
         meuAnimator1 = animacao1.GetComponent<Animator>();
-        // The fail timer is never cancelled, so it runs even after a win unless this object is
-        // destroyed first.
+        // The thirtieth click cancels the fail timer.
         Invoke("gofail", 25f);
     }
 
@@ -36,6 +35,7 @@ public class apagafogo : MonoBehaviour
         if (contador == 30)
         {
             meuAnimator1.SetTrigger("dispara2");
+            CancelInvoke("gofail");
             // One second delay lets the last animation play before moving on.
             Invoke("gosuccess", 1f);
         }

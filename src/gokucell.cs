@@ -1,7 +1,7 @@
 using UnityEngine;
 
 /// <summary>
-/// Twenty-five presses within seven seconds win; the static count is shared and survives reloads.
+/// Twenty-five presses within seven seconds win; the static count starts at 0 each round.
 /// </summary>
 public class gokucell : MonoBehaviour {
 
@@ -13,6 +13,7 @@ public class gokucell : MonoBehaviour {
     void Start()
     {
         meuAnimator = animacao.GetComponent<Animator>();
+        contador = 0;
         // perdeu is always false in Start, so the timer always starts.
         if(!perdeu)
         {
@@ -46,7 +47,7 @@ public class gokucell : MonoBehaviour {
         {
             meuAnimator.SetTrigger("perdeu");
             Invoke("cell", 1.5f);
-            // Reset on loss; a win never resets it, so a later round starts at 25 or more.
+            // Reset on loss, so the retry starts over.
             contador = 0;
         }
     }

@@ -24,7 +24,8 @@ public class paraquedas : MonoBehaviour
         Debug.Log("kk");
         meuAnimator.SetTrigger("salvou");
         meuAnimator1.SetTrigger("parado");
-        // The 8 second fail timer stays pending until gosuccess destroys this object.
+        // A click in time cancels the 8 second fail timer.
+        CancelInvoke("gofail");
         Invoke("gosuccess", 2f);
     }
 

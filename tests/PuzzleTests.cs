@@ -129,13 +129,18 @@ public class PuzzleTests
         Assert.Equal(2.5f, items[0].transform.position.x);
         Assert.Equal(1.5f, items[0].transform.position.y);
 
-        for (int i = 0; i < 4; i++) Drop(items[i], targets[i]);
-        Drop(items[0], targets[0]);
-        Assert.True(targets[0].greencheck.activeSelf);
-        Assert.False(targets[4].greencheck.activeSelf);
-        Assert.Equal("none", Quiz.Outcome());
-        Drop(items[4], targets[4]);
-        Assert.Equal("win", Quiz.Outcome());
+        // A round won, then played again.
+        for (int round = 0; round < 2; round++)
+        {
+            if (round > 0) targets = Targets(items);
+            for (int i = 0; i < 4; i++) Drop(items[i], targets[i]);
+            Drop(items[0], targets[0]);
+            Assert.True(targets[0].greencheck.activeSelf);
+            Assert.False(targets[4].greencheck.activeSelf);
+            Assert.Equal("none", Quiz.Outcome());
+            Drop(items[4], targets[4]);
+            Assert.Equal("win", Quiz.Outcome());
+        }
     }
 
     [Fact]
@@ -151,16 +156,20 @@ public class PuzzleTests
     public void TakingTheSeventhSphereWins()
     {
         GameObject[] spheres = new GameObject[7];
-        Quiz.Start(c =>
+        // A round won, then played again.
+        for (int round = 0; round < 2; round++)
         {
-            for (int i = 0; i < 7; i++) spheres[i] = Quiz.Child(c, "sphere" + i);
-            foreach (GameObject sphere in spheres) sphere.AddComponent<InterativaEsferas>();
-        });
-        for (int i = 0; i < 6; i++) spheres[i].GetComponent<InterativaEsferas>().Contaedeleta();
-        Assert.False(spheres[5].activeSelf);
-        Assert.Equal("none", Quiz.Outcome());
-        spheres[6].GetComponent<InterativaEsferas>().Contaedeleta();
-        Assert.Equal("win", Quiz.Outcome());
+            Quiz.Start(c =>
+            {
+                for (int i = 0; i < 7; i++) spheres[i] = Quiz.Child(c, "sphere" + i);
+                foreach (GameObject sphere in spheres) sphere.AddComponent<InterativaEsferas>();
+            });
+            for (int i = 0; i < 6; i++) spheres[i].GetComponent<InterativaEsferas>().Contaedeleta();
+            Assert.False(spheres[5].activeSelf);
+            Assert.Equal("none", Quiz.Outcome());
+            spheres[6].GetComponent<InterativaEsferas>().Contaedeleta();
+            Assert.Equal("win", Quiz.Outcome());
+        }
     }
 
     static InterativaMaleta Briefcase()

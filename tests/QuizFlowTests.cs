@@ -41,7 +41,8 @@ public class QuizFlowTests
     [Fact]
     public void RestartFromFailKeepsTheChallengeThatFailed()
     {
-        GameObject challenge = Quiz.Start(c => c.AddComponent<basebehaviour>()), next = Quiz.next;
+        GameObject built = null;
+        GameObject challenge = Quiz.Start(c => built = c.AddComponent<basebehaviour>().gameObject), next = Quiz.next;
         challenge.GetComponent<basebehaviour>().GoFail();
         Engine.Frame(0);
         challenge.AddComponent<ChangeSceneOutSide>().changeScene("Quiz");
@@ -50,7 +51,11 @@ public class QuizFlowTests
 
         Assert.Equal("Quiz", Engine.activeScene);
         Assert.True(challenge.activeSelf);
-        Assert.False(Quiz.next.transform.parent.GetChild(0).gameObject.activeSelf);
+        Assert.False(built.activeSelf);
+        // The reloaded scene's board, whose manager destroyed itself, goes with its scene.
+        challenge.GetComponent<basebehaviour>().GoFail();
+        Engine.Frame(0);
+        Assert.True(built == null);
         challenge.GetComponent<basebehaviour>().GoSuccess();
         Assert.True(next.activeSelf);
     }

@@ -54,13 +54,21 @@ public class TimedChallengeTests
     [Fact]
     public void ArcherFailsWithFewPressesAndWinsEightSecondsAfterTheTwentyFifth()
     {
-        Animated<Arqueiro>((a, anim, anim1) => a.animacao = anim);
-        Assert.Equal("fail", Quiz.After(7));
-
         Arqueiro archer = Animated<Arqueiro>((a, anim, anim1) => a.animacao = anim);
-        for (int i = 0; i < 25; i++) archer.confereOrdem(0);
-        Assert.Equal(new[] { "goFlash" }, animator.triggers);
-        Assert.Equal("win", Quiz.After(8));
+        for (int i = 0; i < 10; i++) archer.confereOrdem(0);
+        Assert.Equal("fail", Quiz.After(7));
+        // The retry, on the challenge the quiz kept, starts over.
+        for (int i = 0; i < 15; i++) archer.confereOrdem(0);
+        Assert.Empty(animator.triggers);
+
+        // A round won, then played again.
+        for (int round = 0; round < 2; round++)
+        {
+            archer = Animated<Arqueiro>((a, anim, anim1) => a.animacao = anim);
+            for (int i = 0; i < 25; i++) archer.confereOrdem(0);
+            Assert.Equal(new[] { "goFlash" }, animator.triggers);
+            Assert.Equal("win", Quiz.After(8));
+        }
     }
 
     [Fact]
@@ -71,16 +79,20 @@ public class TimedChallengeTests
         Assert.Equal(new[] { "perdeu" }, animator.triggers);
         Assert.Equal("fail", Quiz.After(1.5f));
 
-        gokucell goku = Animated<gokucell>((g, anim, anim1) => g.animacao = anim);
-        for (int i = 0; i < 25; i++) goku.confereOrdem(0);
-        Assert.Equal(new[] { "ganhou" }, animator.triggers);
-        Assert.Equal("win", Quiz.After(1.5f));
+        for (int round = 0; round < 2; round++)
+        {
+            gokucell goku = Animated<gokucell>((g, anim, anim1) => g.animacao = anim);
+            for (int i = 0; i < 25; i++) goku.confereOrdem(0);
+            Assert.Equal(new[] { "ganhou" }, animator.triggers);
+            Assert.Equal("win", Quiz.After(1.5f));
+        }
     }
 
     [Fact]
     public void ThirtyClicksPutTheFireOutAndWinASecondLater()
     {
         apagafogo fire = Animated<apagafogo>((a, anim, anim1) => { a.animacao = anim; a.animacao1 = anim1; });
+        Engine.Frame(24.5f);
         for (int click = 1; click <= 30; click++)
         {
             fire.OnMouseDown();
@@ -103,7 +115,9 @@ public class TimedChallengeTests
     [Fact]
     public void ParachuteOpenedInTimeWinsTwoSecondsLater()
     {
-        Animated<paraquedas>((p, anim, anim1) => { p.animacao = anim; p.animacao1 = anim1; }).OnMouseDown();
+        paraquedas parachute = Animated<paraquedas>((p, anim, anim1) => { p.animacao = anim; p.animacao1 = anim1; });
+        Engine.Frame(7);
+        parachute.OnMouseDown();
         Assert.Equal(new[] { "salvou" }, animator.triggers);
         Assert.Equal(new[] { "parado" }, animator1.triggers);
         Assert.Equal("win", Quiz.After(2));

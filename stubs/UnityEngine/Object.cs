@@ -133,6 +133,11 @@ namespace UnityEngine
             Engine.waits.Add(new Engine.Wait { owner = this, method = methodName, due = Engine.time + time });
         }
 
+        public void CancelInvoke(string methodName)
+        {
+            Engine.waits.RemoveAll(w => w.owner == this && w.method == methodName);
+        }
+
         public void StartCoroutine(string methodName)
         {
             Engine.Resume(this, (System.Collections.IEnumerator)Engine.Call(this, methodName, null));
