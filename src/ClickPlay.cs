@@ -11,10 +11,10 @@ public class ClickPlay: MonoBehaviour
     public void Press()
     {
        meuBotao.SetActive(false);
-       Invoke("desabilitaBotao", tempoParaVoltarBt);
+       Invoke("habilitaBotao", tempoParaVoltarBt);
     }
 
-    private void desabilitaBotao()
+    private void habilitaBotao()
     {
         meuBotao.SetActive(true);
     }
