@@ -12,13 +12,13 @@ public class Arqueiro : MonoBehaviour {
     private static int contador = 0;
     Animator meuAnimator;
     public GameObject animacao;
-    private bool perdeu;
+    private bool ganhou;
 
     void Start()
     {
         meuAnimator = animacao.GetComponent<Animator>();
         contador = 0;
-        if(!perdeu)
+        if(!ganhou)
         {
         Invoke("perdeufeio", 7f);
         }
@@ -28,13 +28,13 @@ public class Arqueiro : MonoBehaviour {
     { 
         contador++;
         Debug.Log(contador);
-        Debug.Log(perdeu);
+        Debug.Log(ganhou);
         if(contador==25)
         {
             meuAnimator.SetTrigger("goFlash");
             Invoke("vitoria", 8f);
-            perdeu = true;
-            Debug.Log(perdeu);
+            ganhou = true;
+            Debug.Log(ganhou);
         }
 
     }

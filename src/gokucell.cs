@@ -8,14 +8,14 @@ public class gokucell : MonoBehaviour {
     private static int contador = 0;
     Animator meuAnimator;
     public GameObject animacao;
-    private bool perdeu;
+    private bool ganhou;
 
     void Start()
     {
         meuAnimator = animacao.GetComponent<Animator>();
         contador = 0;
-        // perdeu is always false in Start, so the timer always starts.
-        if(!perdeu)
+        // ganhou is always false in Start, so the timer always starts.
+        if(!ganhou)
         {
             Invoke("perdeufeio", 7f);
         }
@@ -25,13 +25,13 @@ public class gokucell : MonoBehaviour {
     {
         contador++;
         Debug.Log(contador);
-        Debug.Log(perdeu);
+        Debug.Log(ganhou);
         if(contador==25)
         {
             meuAnimator.SetTrigger("ganhou");
             Invoke("vitoria", 1.5f);
-            perdeu = true;
-            Debug.Log(perdeu);
+            ganhou = true;
+            Debug.Log(ganhou);
         }
 
     }
