@@ -81,7 +81,7 @@ public class AtirarKunai : MonoBehaviour
         {
             acertou = false;
         }
-        go = Instantiate(kunai, new Vector3(-1.5f, -4, 0), new Quaternion(0, 0, 180, 0)) as GameObject;
+        go = Instantiate(kunai, new Vector3(-1.5f, -4, 0), new Quaternion(0, 0, 180, 0));
         go.transform.parent = this.gameObject.transform;
         atirando = true;
         StartCoroutine("finalizar");

@@ -29,11 +29,11 @@ public class Teste : MonoBehaviour {
             GameObject newGO;
             if (rand > 0.5f)
             {
-                newGO = Instantiate(go, new Vector3(this.transform.position.x, -3, 0), Quaternion.identity) as GameObject;
+                newGO = Instantiate(go, new Vector3(this.transform.position.x, -3, 0), Quaternion.identity);
             }
             else
             {
-                newGO = Instantiate(go, new Vector3(this.transform.position.x, -1, 0), Quaternion.identity) as GameObject;
+                newGO = Instantiate(go, new Vector3(this.transform.position.x, -1, 0), Quaternion.identity);
             }
             newGO.transform.parent = this.transform;
         }
