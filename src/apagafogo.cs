@@ -45,7 +45,6 @@ public class apagafogo : MonoBehaviour
     {
         GameQuizManager.instance.GoSuccess();
         contador = 0;
-        // Destroying cancels the pending fail timer.
         Destroy(this.gameObject);
     }
     private void gofail()
